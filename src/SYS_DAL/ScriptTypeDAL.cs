@@ -25,7 +25,7 @@ namespace SYS_DAL
 
             try
             {
-                string sql = "PRAGMA table_info('" + tabnale.ToUpper() + "')";
+                string sql = "PRAGMA table_info('" + tabnale.Trim('[', ']').ToUpper() + "')";
                 OpenConn();
                 return ReturnDataSet(sql);
             }
@@ -304,7 +304,7 @@ namespace SYS_DAL
                 //脡煤鲁铆碌煤脰碌
                 if (loopCount == 0)
                 {
-                    strKey = "(" + ide.Key;
+                    strKey = "(" + ide.Key + (Count == 1 ? ")" : "");
                 }
                 else if (loopCount + 1 == Count)
                 {
@@ -324,7 +324,7 @@ namespace SYS_DAL
                 //脡煤鲁铆碌煤脰碌
                 if (loopCount == 0)
                 {
-                    strValue = "('" + ide.Value + "'";
+                    strValue = "('" + ide.Value + "'" + (Count == 1 ? ")" : "");
                 }
                 else if (loopCount + 1 == Count)
                 {

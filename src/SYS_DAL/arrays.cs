@@ -1,5 +1,5 @@
 using System.Data.SqlClient;
-using INIIO;
+using ini;
 
 namespace SYS_DAL
 {

@@ -1,0 +1,3 @@
+-- Tables that SYS_DAL writes and reads; run once on a new database file.
+CREATE TABLE [操作日志] (PROID TEXT, PRONAME TEXT, STATIONID TEXT, LINEID TEXT, CZY TEXT, DATA TEXT,
+  STATE TEXT, RESULT TEXT, BDRQ DATETIME, BZSM TEXT);
