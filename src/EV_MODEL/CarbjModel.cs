@@ -208,16 +208,16 @@ namespace EV_MODEL
         }
     }
     /// <summary>
-    /// The sample lists are public fields with no initializer, so each one is null until assigned.
-    /// Adding a sample before creating the list throws NullReferenceException.
+    /// The sample lists are public fields, each created empty with the object, so samples can be
+    /// added at once.
     /// </summary>
     public class Process_Charge : Result_Parent//过程判定数值
     {
         
-        public System.Collections.Generic.List<double> BatteryMaxTemp;
-        public System.Collections.Generic.List<double> BatteryCellMaxVolt;
-        public System.Collections.Generic.List<double> BatteryCellMinVolt;
-        public System.Collections.Generic.List<double> BatteryCellDivVolt;
+        public System.Collections.Generic.List<double> BatteryMaxTemp = new System.Collections.Generic.List<double>();
+        public System.Collections.Generic.List<double> BatteryCellMaxVolt = new System.Collections.Generic.List<double>();
+        public System.Collections.Generic.List<double> BatteryCellMinVolt = new System.Collections.Generic.List<double>();
+        public System.Collections.Generic.List<double> BatteryCellDivVolt = new System.Collections.Generic.List<double>();
         public Process_Charge(string jyxmdh)
         {
             jyxm = jyxmdh;
@@ -248,19 +248,18 @@ namespace EV_MODEL
         }
     }
     /// <summary>
-    /// As in Process_Charge, all seven lists start null and must be created before samples are
-    /// added.
+    /// As in Process_Charge, all seven lists are created empty with the object.
     /// </summary>
     public class Process_Dyna : Result_Parent//过程判定数值
     {
         
-        public System.Collections.Generic.List<double> BatteryMaxTemp;
-        public System.Collections.Generic.List<double> BatteryCellMinVolt;
-        public System.Collections.Generic.List<double> MotorTemp;
-        public System.Collections.Generic.List<double> MCSTemp;
-        public System.Collections.Generic.List<double> DCDCTemp;
-        public System.Collections.Generic.List<double> Speed;
-        public System.Collections.Generic.List<double> Force;
+        public System.Collections.Generic.List<double> BatteryMaxTemp = new System.Collections.Generic.List<double>();
+        public System.Collections.Generic.List<double> BatteryCellMinVolt = new System.Collections.Generic.List<double>();
+        public System.Collections.Generic.List<double> MotorTemp = new System.Collections.Generic.List<double>();
+        public System.Collections.Generic.List<double> MCSTemp = new System.Collections.Generic.List<double>();
+        public System.Collections.Generic.List<double> DCDCTemp = new System.Collections.Generic.List<double>();
+        public System.Collections.Generic.List<double> Speed = new System.Collections.Generic.List<double>();
+        public System.Collections.Generic.List<double> Force = new System.Collections.Generic.List<double>();
         public Process_Dyna(string jyxmdh)
         {
             jyxm = jyxmdh;

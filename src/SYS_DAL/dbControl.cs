@@ -1,7 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Collections;
+using System.Data;
 using System.Data.SqlClient;
+using System.Globalization;
+using System.Linq;
+using System.Reflection;
 //实体类的命名空间
 using EV_MODEL;
 using ini;
@@ -121,33 +125,62 @@ namespace SYS_DAL
 
         public bool saveEV_E1(Result_ES model)
         {
-            return true;
+            return saveResult(model);
         }
         public bool saveEV_E2(Result_Charge model)
         {
-            return true;
+            return saveResult(model);
         }
         public bool saveEV_E2_Process(Process_Charge model)
         {
-            return true;
+            return saveResult(model);
         }
         public bool saveEV_E3(Result_Dyna model)
         {
-            return true;
+            return saveResult(model);
         }
 
         public bool saveEV_E3_Process(Process_Dyna model)
         {
-            return true;
+            return saveResult(model);
+        }
+
+        /// <summary>
+        /// Stores the model as one row of the table named after its class, one column per member.
+        /// A null value is stored empty, and a sample list as its values comma-separated in
+        /// invariant culture, such as "35.5,36,36.25". Returns false when no row was stored.
+        /// </summary>
+        bool saveResult(Result_Parent model)
+        {
+            try
+            {
+                Hashtable hash = new Hashtable();
+                foreach (PropertyInfo p in model.GetType().GetProperties())
+                {
+                    hash.Add(p.Name, p.GetValue(model, null) ?? "");
+                }
+                foreach (FieldInfo f in model.GetType().GetFields())
+                {
+                    List<double> samples = (List<double>)f.GetValue(model) ?? new List<double>();
+                    hash.Add(f.Name, string.Join(",", samples.Select(d => d.ToString(CultureInfo.InvariantCulture))));
+                }
+                return recordDb.InsertOrUpdate(model.GetType().Name, "", hash) > 0;
+            }
+            catch (Exception e)
+            {
+                INIIO.saveLogInf("保存检测结果时出现异常：" + e.Message);
+                return false;
+            }
         }
         #endregion
 
 
         /// <summary>
-        /// Only the simulated path returns data, and starttime and endtime do not affect the
-        /// result. With moni true, a new list of 11 fixed entries is built on every call. With moni
-        /// false, the method returns null, not an empty list, so callers must check for null before
-        /// iterating.
+        /// With moni false, returns the vehicles of the CarbjModel table whose dlsj lies between
+        /// starttime and endtime, both included, ordered by xh: an empty list where none does, and
+        /// null only when the table cannot be read (the error logged). With moni true, starttime
+        /// and endtime do not affect the result: a new list of 11 fixed entries is built on every
+        /// call.
         /// </summary>
         public List<CarbjModel> getEVCarList(DateTime starttime, DateTime endtime, bool moni = false)
         {
@@ -399,10 +432,7 @@ namespace SYS_DAL
 
                 model = new CarbjModel();
 
-                // This xh repeats the previous entry's, so this entry and the previous one get
-                // identical jylsh values. Code that keys on jylsh or xh will see two rows with the
-                // same key.
-                model.xh = "0005";
+                model.xh = "0011";
                 model.jyjgbh = "001";
                 model.jcxdh = "01";
                 model.jylsh = DateTime.Now.ToString("yyyyMMdd") + model.xh;
@@ -683,8 +713,31 @@ namespace SYS_DAL
             }
             else
             {
-                // null is the only result when moni is false.
-                return null;
+                try
+                {
+                    List<CarbjModel> list = new List<CarbjModel>();
+                    DataTable dt = SQLiteHelper.GetDataTable("select * from CarbjModel where dlsj between @starttime and @endtime order by xh",
+                        new SqlParameter[] { ScriptTypeDAL.MakeParam("@starttime", starttime.ToString("yyyy-MM-dd HH:mm:ss")),
+                            ScriptTypeDAL.MakeParam("@endtime", endtime.ToString("yyyy-MM-dd HH:mm:ss")) });
+                    foreach (DataRow row in dt.Rows)
+                    {
+                        CarbjModel model = new CarbjModel();
+                        foreach (PropertyInfo p in typeof(CarbjModel).GetProperties())
+                        {
+                            if (row[p.Name] != DBNull.Value)
+                            {
+                                p.SetValue(model, Convert.ChangeType(row[p.Name], p.PropertyType, CultureInfo.InvariantCulture), null);
+                            }
+                        }
+                        list.Add(model);
+                    }
+                    return list;
+                }
+                catch (Exception e)
+                {
+                    INIIO.saveLogInf("读取登录车辆时出现异常：" + e.Message);
+                    return null;
+                }
             }
         }
 
