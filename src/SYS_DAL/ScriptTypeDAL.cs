@@ -97,7 +97,7 @@ namespace SYS_DAL
                     {
                         DateTime dtime = DateTime.Now;
                         SqlParameter p_new = MakeParam("@" + ide.Key.ToString(), oType, size
-                            , DateTime.TryParse(ide.Value.ToString(), out dtime) ? dtime.ToString("yyyy-MM-dd HH:mm:ss") : DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));//脲顶脤卯虏铆脨脦虏脦脢媒
+                            , DateTime.TryParse(Convert.ToString(ide.Value), out dtime) ? dtime.ToString("yyyy-MM-dd HH:mm:ss") : DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));//脲顶脤卯虏铆脨脦虏脦脢媒
 
                         p_array[i] = p_new;
                     }
@@ -105,12 +105,12 @@ namespace SYS_DAL
                     {
                         DateTime dtime = DateTime.Now;
                         SqlParameter p_new = MakeParam("@" + ide.Key.ToString(), oType, size
-                            , DateTime.TryParse(ide.Value.ToString(), out dtime) ? dtime.ToString("yyyy-MM-dd") : DateTime.Now.ToString("yyyy-MM-dd"));//脲顶脤卯虏铆脨脦虏脦脢媒
+                            , DateTime.TryParse(Convert.ToString(ide.Value), out dtime) ? dtime.ToString("yyyy-MM-dd") : DateTime.Now.ToString("yyyy-MM-dd"));//脲顶脤卯虏铆脨脦虏脦脢媒
                         p_array[i] = p_new;
                     }
                     else
                     {
-                        SqlParameter p_new = MakeParam("@" + ide.Key.ToString(), oType, size, ide.Value.ToString());//脲顶脤卯虏铆脨脦虏脦脢媒
+                        SqlParameter p_new = MakeParam("@" + ide.Key.ToString(), oType, size, Convert.ToString(ide.Value));//脲顶脤卯虏铆脨脦虏脦脢媒
                         p_array[i] = p_new;
                     }
                     i++;
@@ -151,19 +151,19 @@ namespace SYS_DAL
                     {
                         DateTime dtime = DateTime.Now;
                         SqlParameter p_new = MakeParam("@" + ide.Key.ToString(), oType, size
-                            , DateTime.TryParse(ide.Value.ToString(), out dtime) ? dtime.ToString("yyyy-MM-dd HH:mm:ss") : DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));//脲顶脤卯虏铆脨脦虏脦脢媒
+                            , DateTime.TryParse(Convert.ToString(ide.Value), out dtime) ? dtime.ToString("yyyy-MM-dd HH:mm:ss") : DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));//脲顶脤卯虏铆脨脦虏脦脢媒
                         p_array[i] = p_new;
                     }
                     else if (oType == DbType.Date)
                     {
                         DateTime dtime = DateTime.Now;
                         SqlParameter p_new = MakeParam("@" + ide.Key.ToString(), oType, size
-                            , DateTime.TryParse(ide.Value.ToString(), out dtime) ? dtime.ToString("yyyy-MM-dd") : DateTime.Now.ToString("yyyy-MM-dd"));//脲顶脤卯虏铆脨脦虏脦脢媒
+                            , DateTime.TryParse(Convert.ToString(ide.Value), out dtime) ? dtime.ToString("yyyy-MM-dd") : DateTime.Now.ToString("yyyy-MM-dd"));//脲顶脤卯虏铆脨脦虏脦脢媒
                         p_array[i] = p_new;
                     }
                     else
                     {
-                        SqlParameter p_new = MakeParam("@" + ide.Key.ToString(), oType, size, ide.Value.ToString());//脲顶脤卯虏铆脨脦虏脦脢媒
+                        SqlParameter p_new = MakeParam("@" + ide.Key.ToString(), oType, size, Convert.ToString(ide.Value));//脲顶脤卯虏铆脨脦虏脦脢媒
                         p_array[i] = p_new;
                     }
                     i++;
@@ -193,7 +193,7 @@ namespace SYS_DAL
 
             try
             {
-                if (ht_Where != "" && GetRecordCount("select * from " + TableName + " where " + ht_Where) > 0)
+                if (!string.IsNullOrEmpty(ht_Where) && GetRecordCount("select * from " + TableName + " where " + ht_Where) > 0)
                 {
                     return Update(TableName, ht_Where, ht);
                 }
@@ -324,15 +324,15 @@ namespace SYS_DAL
                 //脡煤鲁铆碌煤脰碌
                 if (loopCount == 0)
                 {
-                    strValue = "('" + ide.Value + "'" + (Count == 1 ? ")" : "");
+                    strValue = "('" + Convert.ToString(ide.Value).Replace("'", "''") + "'" + (Count == 1 ? ")" : "");
                 }
                 else if (loopCount + 1 == Count)
                 {
-                    strValue += ",'" + ide.Value + "')";
+                    strValue += ",'" + Convert.ToString(ide.Value).Replace("'", "''") + "')";
                 }
                 else
                 {
-                    strValue += ",'" + ide.Value + "'";
+                    strValue += ",'" + Convert.ToString(ide.Value).Replace("'", "''") + "'";
                 }
 
                 loopCount++;
@@ -366,7 +366,7 @@ namespace SYS_DAL
                 if (loopCount == 0)
                 {
 
-                    if (ht_Where.ToString().ToLower().IndexOf((ide.Key + "=@" + ide.Key).ToLower()) == -1)
+                    if ((ht_Where ?? "").ToLower().IndexOf((ide.Key + "=@" + ide.Key).ToLower()) == -1)
                     {
                         strUpdate = ide.Key + "=@" + ide.Key + "";
                     }
@@ -374,7 +374,7 @@ namespace SYS_DAL
                 }
                 else
                 {
-                    if (ht_Where.ToString().ToLower().IndexOf((":" + ide.Key + " ").ToLower()) == -1)
+                    if ((ht_Where ?? "").ToLower().IndexOf((":" + ide.Key + " ").ToLower()) == -1)
                     {
                         strUpdate += "," + ide.Key + "=@" + ide.Key + "";
                     }
@@ -519,7 +519,7 @@ namespace SYS_DAL
                         size = 50;
                         break;
                     case "CHAR":
-                        otype = DbType.Byte;
+                        otype = DbType.StringFixedLength;
                         size = int.Parse(dv[0]["type"].ToString().Split(new char[] { '(' })[1].Split(new char[] { ')' })[0]);
                         break;
                     case "INT":

@@ -13,7 +13,7 @@ namespace SYS_DAL.Tests
         public ScriptTypeDALTests()
         {
             dal = new ScriptTypeDAL(TestDb.Create());
-            SQLiteHelper.ExecuteNonQuery("CREATE TABLE T (ID TEXT, NAME TEXT, D DATE, DT DATETIME)");
+            SQLiteHelper.ExecuteNonQuery("CREATE TABLE T (ID TEXT, NAME TEXT, D DATE, DT DATETIME, C CHAR(4))");
         }
 
         static Hashtable Row(string id, string name)
@@ -32,6 +32,9 @@ namespace SYS_DAL.Tests
             DataTable dt = dal.GetTabType("[操作日志]");
             Assert.Equal(10, dt.Rows.Count);
             Assert.Equal("DATETIME", dt.Select("name='BDRQ'")[0]["type"]);
+
+            ScriptTypeDAL.GetoType("C", dal.GetTabType("T"), out DbType type, out int size);
+            Assert.Equal(new object[] { DbType.StringFixedLength, 4 }, new object[] { type, size });
         }
 
         [Fact]
@@ -124,6 +127,9 @@ namespace SYS_DAL.Tests
 
             Hashtable two = Row("1", "a");
             Assert.Matches(@"^Insert into T\((ID,NAME|NAME,ID)\) Values\(('1','a'|'a','1')\)$", ScriptTypeDAL.GetInsertSqlbyHt("T", two));
+
+            SQLiteHelper.ExecuteNonQuery(ScriptTypeDAL.GetInsertSqlbyHt("T", Row("1", "O'Neil")));
+            Assert.Equal("O'Neil", dal.ReturnDataSet("select NAME from T").Rows[0]["NAME"]);
         }
     }
 }

@@ -27,6 +27,10 @@ namespace SYS_DAL.Tests
             Assert.Matches(new Regex(@"^\d{4}-\d{2}-\d{2} \d{2}:\d{2}:\d{2}$"), change.Rows[0]["BDRQ"].ToString());
             DataTable action = db.recordDb.GetTableDatatable("[操作日志]", "DATA='free text'");
             Assert.Equal("note", Assert.Single(action.Rows.Cast<DataRow>())["BZSM"]);
+
+            Assert.True(db.saveParaLog("EV", "01", "02", null, "no remark", null));
+            DataRow bare = Assert.Single(db.recordDb.GetTableDatatable("[操作日志]", "DATA='no remark'").Rows.Cast<DataRow>());
+            Assert.Equal(new object[] { "", "" }, new[] { bare["CZY"], bare["BZSM"] });
         }
     }
 }
