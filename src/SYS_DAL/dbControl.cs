@@ -157,7 +157,7 @@ namespace SYS_DAL
                 Hashtable hash = new Hashtable();
                 foreach (PropertyInfo p in model.GetType().GetProperties())
                 {
-                    hash.Add(p.Name, p.GetValue(model, null) ?? "");
+                    hash.Add(p.Name, p.GetValue(model, null));
                 }
                 foreach (FieldInfo f in model.GetType().GetFields())
                 {
