@@ -18,14 +18,14 @@ namespace SYS_DAL
         /// <summary>
         /// 搂时DHa搂NE9_DAC3
         /// </summary>
-        /// <param name="tabnale">摸.DAC3</param>
+        /// <param name="tabname">摸.DAC3</param>
         /// <returns>摸.DH摸</returns>
-        public DataTable GetTabType(string tabnale)
+        public DataTable GetTabType(string tabname)
         {
 
             try
             {
-                string sql = "PRAGMA table_info('" + tabnale.Trim('[', ']').ToUpper() + "')";
+                string sql = "PRAGMA table_info('" + tabname.Trim('[', ']').ToUpper() + "')";
                 OpenConn();
                 return ReturnDataSet(sql);
             }
@@ -58,12 +58,12 @@ namespace SYS_DAL
         /// <param name="TableName"></param>
         /// <param name="ht"></param>
         /// <returns></returns>
-        public DataTable GetTableDatatable(string TableName, string ht_Where, string order = "")
+        public DataTable GetTableDatatable(string TableName, string strWhere, string order = "")
         {
             try
             {
                 DataTable dt = new DataTable();
-                string strsql = GetContentSqlbyHt(TableName, ht_Where, order);
+                string strsql = GetContentSqlbyHt(TableName, strWhere, order);
                 INIIO.saveLogInf(strsql);
                 dt = SQLiteHelper.GetDataTable(strsql.ToString());
                 return dt;
@@ -130,10 +130,10 @@ namespace SYS_DAL
         /// 赂眉脨脗脪禄脤玫录脟脗录   isole      
         /// </summary>
         /// <param name="TableName">卤铆  Hd  </param>
-        /// <param name="ht_Where">脤玫录镁   Hx脴              脨碌脽录脰脨露脧碌脬vcc  </param>
+        /// <param name="strWhere">脤玫录镁   Hx脴              脨碌脽录脰脨露脧碌脬vcc  </param>
         /// <param name="ht">  霉赂继so               so脨脜脧垄</param>
         /// <returns> 潞  脰碌</returns>
-        public int Update(string TableName, string ht_Where, Hashtable ht)
+        public int Update(string TableName, string strWhere, Hashtable ht)
         {
             try
             {
@@ -168,7 +168,7 @@ namespace SYS_DAL
                     }
                     i++;
                 }
-                string sql = GetUpdateSqlbyHt(TableName, ht_Where, ht);//卤铆脙没
+                string sql = GetUpdateSqlbyHt(TableName, strWhere, ht);//卤铆脙没
                 INIIO.saveLogInf(sql);
                 int Result = SQLiteHelper.ExecuteNonQuery(sql, p_array);
                 return Result;
@@ -184,18 +184,18 @@ namespace SYS_DAL
         /// insert脦脼脢媒戮脻脭貌卤脿录颅脭貌卤铆脰脨脥卢录眉IDk录脟脗录禄掳露炉卢戮
         /// </summary>
         /// <param name="TableName">卤铆  Hd  </param>
-        /// <param name="ht_Where">  脤玫录镁</param>
+        /// <param name="strWhere">  脤玫录镁</param>
         /// <param name="ht">掳荒脕   脪贸脸腾碌              脨碌脽录脰脨露脧碌脬顶炒禄  </param>
         /// <returns>  Result脢媒戮脻      itef  录掳煤脰碌   eqb  </returns>
-        public int InsertOrUpdate(string TableName, string ht_Where, Hashtable ht)
+        public int InsertOrUpdate(string TableName, string strWhere, Hashtable ht)
         {
 
 
             try
             {
-                if (!string.IsNullOrEmpty(ht_Where) && GetRecordCount("select * from " + TableName + " where " + ht_Where) > 0)
+                if (!string.IsNullOrEmpty(strWhere) && GetRecordCount("select * from " + TableName + " where " + strWhere) > 0)
                 {
-                    return Update(TableName, ht_Where, ht);
+                    return Update(TableName, strWhere, ht);
                 }
                 else
                     return Insert(TableName, ht);
@@ -210,13 +210,13 @@ namespace SYS_DAL
         /// 卤铆脩霉掳卯隆芦禄掳脧卤院卯       itef    隆芦 
         /// </summary>
         /// <param name="TableName">卤铆脙没 </param>
-        /// <param name="ht_Where">掳脧卤院卯脤玫录镁</param>
+        /// <param name="strWhere">掳脧卤院卯脤玫录镁</param>
         /// <returns>脢媒戮脻    itef   录掳煤脰碌  </returns>
-        public int Delete(string TableName, string ht_Where)
+        public int Delete(string TableName, string strWhere)
         {
             try
             {
-                string sql = "delete from " + TableName + " where " + ht_Where;
+                string sql = "delete from " + TableName + " where " + strWhere;
                 int Result = SQLiteHelper.ExecuteNonQuery(sql);
                 return Result;
             }
@@ -231,10 +231,10 @@ namespace SYS_DAL
         /// insert脦脼脢媒戮脻脭貌卤脿录颅脭貌卤铆脰脨脥卢录眉IDk录脟脗录禄掳露炉卢戮
         /// </summary>
         /// <param name="TableName">卤铆  Hd  </param>
-        /// <param name="ht_Where">  脤玫录镁</param>
+        /// <param name="strWhere">  脤玫录镁</param>
         /// <param name="ht">掳荒脕   脪贸脸腾碌              脨碌脽录脰脨露脧碌脬顶炒禄  </param>
         /// <returns>  Result脢媒戮脻  除名  录掳煤脰碌   eqb  </returns>
-        public int Del(string TableName, string ht_Where, Hashtable ht)
+        public int Del(string TableName, string strWhere, Hashtable ht)
         {
             try
             {
@@ -254,7 +254,7 @@ namespace SYS_DAL
                     p_array[i] = p_new;
                     i++;
                 }
-                string sql = GetDelSqlbyHt(TableName, ht_Where, ht);//卤铆脙没
+                string sql = GetDelSqlbyHt(TableName, strWhere, ht);//卤铆脙没
                 int Result = SQLiteHelper.ExecuteNonQuery(sql, p_array);
                 return Result;
             }
@@ -351,7 +351,7 @@ namespace SYS_DAL
         /// <param name="Table">  虏脕潞麓Hd  </param>
         /// <param name="ht">潞麓   far</param>
         /// <returns>录neq潞麓 qweda潞脩脺脜</returns>
-        public static string GetUpdateSqlbyHt(string Table, string ht_Where, Hashtable ht)
+        public static string GetUpdateSqlbyHt(string Table, string strWhere, Hashtable ht)
         {
             //脢碌脢氓脧脰若潞麓碌脛摸梦氓palue脰碌脜脨露段
             string strUpdate = "";
@@ -366,7 +366,7 @@ namespace SYS_DAL
                 if (loopCount == 0)
                 {
 
-                    if ((ht_Where ?? "").ToLower().IndexOf((ide.Key + "=@" + ide.Key).ToLower()) == -1)
+                    if ((strWhere ?? "").ToLower().IndexOf((ide.Key + "=@" + ide.Key).ToLower()) == -1)
                     {
                         strUpdate = ide.Key + "=@" + ide.Key + "";
                     }
@@ -374,7 +374,7 @@ namespace SYS_DAL
                 }
                 else
                 {
-                    if ((ht_Where ?? "").ToLower().IndexOf((":" + ide.Key + " ").ToLower()) == -1)
+                    if ((strWhere ?? "").ToLower().IndexOf((":" + ide.Key + " ").ToLower()) == -1)
                     {
                         strUpdate += "," + ide.Key + "=@" + ide.Key + "";
                     }
@@ -384,13 +384,13 @@ namespace SYS_DAL
             }
 
 
-            if (ht_Where == null || ht_Where.Replace(" ", "") == "")
+            if (strWhere == null || strWhere.Replace(" ", "") == "")
             {
                 strUpdate = "update " + Table + " set " + strUpdate;
             }
             else
             {
-                strUpdate = "update " + Table + " set " + strUpdate + " where " + ht_Where;
+                strUpdate = "update " + Table + " set " + strUpdate + " where " + strWhere;
             }
             strUpdate = strUpdate.Replace("set ,", "set ").Replace("update ,", "update ");
             return strUpdate;
@@ -404,18 +404,18 @@ namespace SYS_DAL
         /// <param name="Table">  虏脕潞麓Hd  </param>
         /// <param name="ht">潞麓   far</param>
         /// <returns>录neq潞麓 qweda潞脩脺脜</returns>
-        public static string GetContentSqlbyHt(string Table, string ht_Where, string order = "")
+        public static string GetContentSqlbyHt(string Table, string strWhere, string order = "")
         {
             //脢碌脢氓脧脰若潞麓碌脛摸梦氓palue脰碌脜脨露段
             string strsql = "";
 
-            if (ht_Where == null || ht_Where.Replace(" ", "") == "")
+            if (strWhere == null || strWhere.Replace(" ", "") == "")
             {
                 strsql = "select * from " + Table;
             }
             else
             {
-                strsql = "select * from " + Table + " where " + ht_Where;
+                strsql = "select * from " + Table + " where " + strWhere;
             }
             if (!string.IsNullOrEmpty(order))
             {
@@ -430,7 +430,7 @@ namespace SYS_DAL
         /// <param name="Table">  虏脕潞麓Hd  </param>
         /// <param name="ht">潞麓   far</param>
         /// <returns>录neq潞麓 qweda潞脩脺脜</returns>
-        public static string GetDelSqlbyHt(string Table, string ht_Where, Hashtable ht)
+        public static string GetDelSqlbyHt(string Table, string strWhere, Hashtable ht)
         {
             //脢碌脢氓脧脰若潞麓碌脛摸梦氓palue脰碌脜脨露段
             string strDelete = "";
@@ -444,7 +444,7 @@ namespace SYS_DAL
                 if (loopCount == 0)
                 {
 
-                    if (ht_Where.ToString().ToLower().IndexOf((ide.Key + "=:" + ide.Key).ToLower()) == -1)
+                    if (strWhere.ToString().ToLower().IndexOf((ide.Key + "=:" + ide.Key).ToLower()) == -1)
                     {
                         strDelete = ide.Key + "=:" + ide.Key + "";
                     }
@@ -452,7 +452,7 @@ namespace SYS_DAL
                 }
                 else
                 {
-                    if (ht_Where.ToString().ToLower().IndexOf((":" + ide.Key + " ").ToLower()) == -1)
+                    if (strWhere.ToString().ToLower().IndexOf((":" + ide.Key + " ").ToLower()) == -1)
                     {
                         strDelete += "," + ide.Key + "=:" + ide.Key + "";
                     }
@@ -462,13 +462,13 @@ namespace SYS_DAL
             }
 
 
-            if (ht_Where == null || ht_Where.Replace(" ", "") == "")
+            if (strWhere == null || strWhere.Replace(" ", "") == "")
             {
                 strDelete = "Delete from " + Table;
             }
             else
             {
-                strDelete = "Delete from " + Table + " where " + ht_Where;
+                strDelete = "Delete from " + Table + " where " + strWhere;
             }
             return strDelete;
         }
