@@ -40,9 +40,7 @@ namespace SYS_DAL
         {
             try
             {
-                DataTable dt = new DataTable();
-                dt = SQLiteHelper.GetDataTable(sql);
-                return dt;
+                return SQLiteHelper.GetDataTable(sql);
             }
             catch (Exception ex)
             {
@@ -62,11 +60,9 @@ namespace SYS_DAL
         {
             try
             {
-                DataTable dt = new DataTable();
                 string strsql = GetContentSqlbyHt(TableName, strWhere, order);
                 INIIO.saveLogInf(strsql);
-                dt = SQLiteHelper.GetDataTable(strsql.ToString());
-                return dt;
+                return SQLiteHelper.GetDataTable(strsql);
             }
             catch (Exception ex)
             {
@@ -292,7 +288,6 @@ namespace SYS_DAL
         public static string GetInsertSqlbyHt(string TableName, Hashtable ht)
         {
             //脢碌脢氓脧脰若潞麓碌脛摸梦氓palue脰碌脜脨露段
-            string strInsert = "";
             int loopCount = 0;
             int Count = ht.Count;
             IDictionaryEnumerator ide = ht.GetEnumerator();
@@ -339,8 +334,7 @@ namespace SYS_DAL
             }
             strValue = strValue.Replace("'DateTimeS", "to_date('").Replace("DateTimeE'", "','yyyy-MM-dd hh24:mi:ss')");
             strValue = " Values" + strValue;
-            strInsert = "Insert into " + TableName + strKey + strValue;
-            return strInsert;
+            return "Insert into " + TableName + strKey + strValue;
         }
 
 
@@ -356,7 +350,6 @@ namespace SYS_DAL
             //脢碌脢氓脧脰若潞麓碌脛摸梦氓palue脰碌脜脨露段
             string strUpdate = "";
             int loopCount = 0;
-            int Count = ht.Count;
             IDictionaryEnumerator ide = ht.GetEnumerator();
 
 
@@ -435,7 +428,6 @@ namespace SYS_DAL
             //脢碌脢氓脧脰若潞麓碌脛摸梦氓palue脰碌脜脨露段
             string strDelete = "";
             int loopCount = 0;
-            int Count = ht.Count;
             IDictionaryEnumerator ide = ht.GetEnumerator();
 
             while (ide.MoveNext())
@@ -444,7 +436,7 @@ namespace SYS_DAL
                 if (loopCount == 0)
                 {
 
-                    if (strWhere.ToString().ToLower().IndexOf((ide.Key + "=:" + ide.Key).ToLower()) == -1)
+                    if (strWhere.ToLower().IndexOf((ide.Key + "=:" + ide.Key).ToLower()) == -1)
                     {
                         strDelete = ide.Key + "=:" + ide.Key + "";
                     }
@@ -452,7 +444,7 @@ namespace SYS_DAL
                 }
                 else
                 {
-                    if (strWhere.ToString().ToLower().IndexOf((":" + ide.Key + " ").ToLower()) == -1)
+                    if (strWhere.ToLower().IndexOf((":" + ide.Key + " ").ToLower()) == -1)
                     {
                         strDelete += "," + ide.Key + "=:" + ide.Key + "";
                     }
