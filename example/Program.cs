@@ -19,7 +19,7 @@ class Program
         SQLiteHelper.ExecuteNonQuery(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "schema.sql")));
         dbControl db = new dbControl(constr);
 
-        db.saveParaLog("EV", "01", "01", "张三", "Insulation_DC_Limit", "100", "120", "");
+        db.saveParaLog("EV", "01", "01", "张三", "Insulation_DC_Limit", Limit.Insulation_DC.ToString(), "120", "");
         db.saveParaLog("EV", "01", "01", "张三", "登录车辆 川AB38055", "example");
         Print(db, "[操作日志]");
 
