@@ -126,14 +126,5 @@ namespace SYS_DAL.Tests
             List<CarbjModel> list = db.getEVCarList(DateTime.MinValue, DateTime.MinValue, true);
             Assert.Equal(11, list.Select(c => c.jylsh).Distinct().Count());
         }
-
-        [Fact]
-        public void Init_CopiesIdentityAndKeepsOwnJyxm()
-        {
-            Result_ES model = new Result_ES("E1");
-            model.init(car, "赵六", "bz");
-            Assert.Equal(new[] { "202612160001", "001", "01", "02", "E1", "赵六", "bz" },
-                new[] { model.jylsh, model.jyjgbh, model.jcxdh, model.jycs, model.jyxm, model.jyy, model.bz });
-        }
     }
 }

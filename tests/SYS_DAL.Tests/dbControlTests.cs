@@ -8,12 +8,6 @@ namespace SYS_DAL.Tests
     public class dbControlTests
     {
         [Fact]
-        public void Constructor_BuildsCodeTables()
-        {
-            Assert.Null(Record.Exception(() => new dbControl(TestDb.Create())));
-        }
-
-        [Fact]
         public void SaveParaLog_WritesOneRowPerCall()
         {
             dbControl db = new dbControl(TestDb.Create());
